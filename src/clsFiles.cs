@@ -58,10 +58,10 @@ namespace KireiPicture
                         filesCount += 1;
                     }
                 }
-                // Returns the positive count here. The sign is only applied at 129, so a recursive
+                // Past the limit the count is returned negative, as at the end; a recursive
                 // call's return value is not used.
                 if (breakFlag)
-                    return filesCount;
+                    return filesCount * -1;
                 
                 // 下位フォルダの再処理
                 if (underFolderMode)
