@@ -134,7 +134,8 @@ namespace KireiPicture
                 else
                 {
 
-                    strFolder = System.IO.Path.GetDirectoryName(strFullPath);
+                    // GetDirectoryName gives null for a root such as "C:\", which is then the folder itself.
+                    strFolder = System.IO.Path.GetDirectoryName(strFullPath) ?? strFullPath;
                     strFileName = System.IO.Path.GetFileName(strFullPath);
                 }
 

@@ -20,13 +20,15 @@ namespace KireiPicture
             {
                 // Image.FromStream needs its stream for the image's whole life, so the image is
                 // copied before the stream is closed.
-                FileStream fs = new FileStream(fullPath, FileMode.Open, FileAccess.Read);
-                Bitmap curBitmap = (Bitmap)Image.FromStream(fs);
-                fs.Close();
-                // The copy is independent of the stream, which lets the file be closed and the
-                // decoded original disposed.
-                picPicture.Image = new Bitmap(curBitmap);
-                curBitmap.Dispose();
+                // The stream is closed at the end of using, also when reading fails.
+                using (FileStream fs = new FileStream(fullPath, FileMode.Open, FileAccess.Read))
+                {
+                    Bitmap curBitmap = (Bitmap)Image.FromStream(fs);
+                    // The copy is independent of the stream, which lets the file be closed and the
+                    // decoded original disposed.
+                    picPicture.Image = new Bitmap(curBitmap);
+                    curBitmap.Dispose();
+                }
                 return true;
             }
             catch
