@@ -38,8 +38,6 @@ namespace KireiPicture
             string[] folders;
             try
             {
-                files = null;
-                folders = null;
                 files = System.IO.Directory.GetFiles(folderName);
                 foreach (string curFile in files)
                 {
@@ -134,8 +132,7 @@ namespace KireiPicture
             {
                 // A new array is built on each read, so changing it does not alter the stored
                 // list.
-                string[] strTemp = (string[])aryFiles.ToArray(typeof(string));
-                return strTemp;
+                return (string[])aryFiles.ToArray(typeof(string));
             }
         }
         #endregion
